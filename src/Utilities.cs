@@ -11,7 +11,7 @@ namespace ASCOMbridge
 		/// Releases the chooser when the object is finalized.
 		/// </summary>
 		~Utilities(){
-			chooser.Dispose();
+			chooser?.Dispose();
 		}
 		public string DeviceType
 		{
