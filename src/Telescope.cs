@@ -49,7 +49,7 @@ namespace ASCOMbridge{
 				Type enumType=typeof(ASCOM.Interface.GuideDirections); 
 				foreach (int direct in System.Enum.GetValues(enumType)) {
 					if (System.Enum.GetName(enumType,direct)==name) {
-						Gdirection=(ASCOM.Interface.GuideDirections)System.Enum.ToObject(enumType,direct);
+						Gdirection=(ASCOM.Interface.GuideDirections)direct;
 						break;
 					}
 				}
@@ -61,7 +61,7 @@ namespace ASCOMbridge{
 				Type enumType=typeof(ASCOM.Interface.TelescopeAxes); 
 				foreach (int direct in System.Enum.GetValues(enumType)) {
 					if (System.Enum.GetName(enumType,direct)==name) {
-						direction=(ASCOM.Interface.TelescopeAxes)System.Enum.ToObject(enumType,direct);
+						direction=(ASCOM.Interface.TelescopeAxes)direct;
 						break;
 					}
 				}
