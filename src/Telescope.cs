@@ -7,8 +7,8 @@ namespace ASCOMbridge{
 	/// </summary>
 	public class Telescope: b_SGR.ITelescope{
 			ASCOM.DriverAccess.Telescope telescope;
-			public Telescope(string COM){
-				telescope=new ASCOM.DriverAccess.Telescope(COM);
+			public Telescope(string driver_ID){
+				telescope=new ASCOM.DriverAccess.Telescope(driver_ID);
 			}
 			/// <summary>
 			/// Disposes the driver on finalization, so release timing follows the garbage
